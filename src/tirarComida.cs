@@ -20,7 +20,7 @@ public class tirarComida : MonoBehaviour
         Debug.Log(2000);
         Vector3 origen = transform.position;
         origen.x = origen.x + 2;
-        GameObject clone = Instantiate(comida, origen, Quaternion.identity);
+        Instantiate(comida, origen, Quaternion.identity);
     }
     private void OnTriggerEnter(Collider other)
     {
